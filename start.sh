@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# 启动站点：Mono 的 fastcgi-mono-server4 (127.0.0.1:9000) 与其前面的 nginx (http://127.0.0.1:8080)
+cd "$(dirname "$0")"
+pg_ctlcluster 15 main start &>/dev/null
+trap 'kill $(jobs -p) 2>/dev/null' EXIT
+trap exit INT TERM
+fastcgi-mono-server4 /applications=/WEB:src/Senparc/Weixin/MP/Sample/WebForms/WEB /socket=tcp:127.0.0.1:9000 &
+nginx -p "$PWD" -c nginx.conf -e stderr &
+wait -n
