@@ -12,3 +12,9 @@ CREATE TABLE IF NOT EXISTS exchange (
     exchangedate timestamp NOT NULL,
     pqty numeric(18,2) NOT NULL
 );
+CREATE TABLE IF NOT EXISTS vipcard (
+    vipno varchar(50) PRIMARY KEY,
+    name varchar(50) NOT NULL,
+    phone varchar(20) NOT NULL,
+    balance numeric(18,2) NOT NULL DEFAULT 0
+);

@@ -4,6 +4,6 @@ cd "$(dirname "$0")"
 pg_ctlcluster 15 main start &>/dev/null
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 trap exit INT TERM
-fastcgi-mono-server4 /applications=/WEB:src/Senparc/Weixin/MP/Sample/WebForms/WEB /socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 /applications=/WEB:src/Senparc/Weixin/MP/Sample/WebForms/WEB,/TableServer:src/TableServer /socket=tcp:127.0.0.1:9000 &
 nginx -p "$PWD" -c nginx.conf -e stderr &
 wait -n

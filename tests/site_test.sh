@@ -10,7 +10,8 @@ check() { # 名称 响应 期望包含的文本…
   echo "ok $name"; pass=$((pass+1))
 }
 PGPASSWORD=clothes psql -h localhost -U clothes -d clothes -q -v ON_ERROR_STOP=1 -c "
-DELETE FROM sale WHERE vipno LIKE 'TEST-%'; DELETE FROM exchange WHERE vipno LIKE 'TEST-%';
+DELETE FROM sale WHERE vipno LIKE 'TEST-%'; DELETE FROM exchange WHERE vipno LIKE 'TEST-%'; DELETE FROM vipcard WHERE vipno LIKE 'TEST-%';
+INSERT INTO vipcard VALUES ('TEST-1','张三','13800000000',120.5);
 INSERT INTO sale VALUES ('TEST-1','衬衫','2026-01-02',2,199.5), ('TEST-1','裤子','2026-01-03',1,100);
 INSERT INTO exchange VALUES ('TEST-1','袜子','2026-02-01',30), ('TEST-1','帽子','2026-02-03',12.5);" || exit 1
 
@@ -21,6 +22,13 @@ check "ConsumerDetails: card with none" "$(curl -s "$B/WEB/ConsumerDetails.aspx?
 check "CreditsExchange: rows and footer sum" "$(curl -s "$B/WEB/CreditsExchange.aspx?UserVIPNO=TEST-1")" \
   '<td>袜子</td><td>2026-02-01</td><td>30.00</td>' '<td>帽子</td><td>2026-02-03</td><td>12.50</td>' 'Label_pqty">42.5<'
 check "CreditsExchange: card with none" "$(curl -s "$B/WEB/CreditsExchange.aspx?UserVIPNO=TEST-0")" "<script>sAlert('您的积分兑换记录为空！')</script>"
+
+A=$B/TableServer/TableCSVS_API.asmx
+check "HelloWorld" "$(curl -s -X POST $A/HelloWorld)" '>Hello World</string>'
+check "ExitOrNot: matching card" "$(curl -s --data-urlencode UserName=张三 -d UserPhone=13800000000 -d UserVIPNO=TEST-1 $A/ExitOrNot_Point_User_Clothes)" '>true</boolean>'
+check "ExitOrNot: other phone" "$(curl -s --data-urlencode UserName=张三 -d UserPhone=13800000001 -d UserVIPNO=TEST-1 $A/ExitOrNot_Point_User_Clothes)" '>false</boolean>'
+check "Balance of a card" "$(curl -s -d UserVIPNO=TEST-1 $A/Balance)" '<string xmlns="http://tempuri.org/">120.50</string>'
+check "Balance of no card" "$(curl -s -d UserVIPNO=TEST-0 $A/Balance)" '<string xmlns="http://tempuri.org/" />'
 
 echo "$pass passed, $fail failed"
 [ $fail -eq 0 ]

@@ -40,5 +40,21 @@ namespace Clothes_SqlHelper
         {
             return Query("SELECT goodsname, exchangedate, pqty FROM exchange WHERE vipno = @p0 ORDER BY exchangedate", UserVIPNO);
         }
+
+        /// <summary>
+        /// 姓名、手机号与VIP卡号都相符的VIP卡
+        /// </summary>
+        public static DataTable vipcard(string UserName, string UserPhone, string UserVIPNO)
+        {
+            return Query("SELECT vipno FROM vipcard WHERE name = @p0 AND phone = @p1 AND vipno = @p2", UserName, UserPhone, UserVIPNO);
+        }
+
+        /// <summary>
+        /// 该VIP卡号的积分
+        /// </summary>
+        public static DataTable balance(string UserVIPNO)
+        {
+            return Query("SELECT balance FROM vipcard WHERE vipno = @p0", UserVIPNO);
+        }
     }
 }

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="TableCSVS_API.asmx.cs" Class="TableServer.TableCSVS_API" %>
