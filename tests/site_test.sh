@@ -23,6 +23,10 @@ check "CreditsExchange: rows and footer sum" "$(curl -s "$B/WEB/CreditsExchange.
   '<td>袜子</td><td>2026-02-01</td><td>30.00</td>' '<td>帽子</td><td>2026-02-03</td><td>12.50</td>' 'Label_pqty">42.5<'
 check "CreditsExchange: card with none" "$(curl -s "$B/WEB/CreditsExchange.aspx?UserVIPNO=TEST-0")" "<script>sAlert('您的积分兑换记录为空！')</script>"
 
+# 两张卡的并发请求各得自己的记录 (页面字段曾为 static，被各请求共用)
+race() { seq 1500 | xargs -P 128 -I{} sh -c "c=\$(({}%2)); curl -s '$B/WEB/$1.aspx?UserVIPNO=TEST-'\$c | grep -c $2 | grep -qx \$c || echo mixed"; }
+check "ConsumerDetails, CreditsExchange: concurrent cards" "[$(race ConsumerDetails 衬衫; race CreditsExchange 袜子)]" '[]'
+
 A=$B/TableServer/TableCSVS_API.asmx
 check "HelloWorld" "$(curl -s -X POST $A/HelloWorld)" '>Hello World</string>'
 check "ExitOrNot: matching card" "$(curl -s --data-urlencode UserName=张三 -d UserPhone=13800000000 -d UserVIPNO=TEST-1 $A/ExitOrNot_Point_User_Clothes)" '>true</boolean>'

@@ -12,14 +12,14 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
 {
     public partial class ConsumerDetails : System.Web.UI.Page
     {
-        private static string WeiXinID = string.Empty;
-        private static string UserVIPNO = string.Empty;
+        private string WeiXinID = string.Empty;
+        private string UserVIPNO = string.Empty;
 
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
             {
-                UserVIPNO = Request.QueryString["UserVIPNO"].ToString();
+                UserVIPNO = Request.QueryString["UserVIPNO"] ?? string.Empty;
                 DataTable dt = new DataTable();
                 dt = DAL_Clothes_Operate.consumerdetails(UserVIPNO);
                 if (!(dt.Rows.Count > 0))

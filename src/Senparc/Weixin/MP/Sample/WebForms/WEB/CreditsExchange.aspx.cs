@@ -12,15 +12,15 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
 {
     public partial class CreditsExchange : System.Web.UI.Page
     {
-        private static string WeiXinID = string.Empty;
-        private static string UserVIPNO = string.Empty;
+        private string WeiXinID = string.Empty;
+        private string UserVIPNO = string.Empty;
 
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
             {
                 WeiXinID = "oPlaceholderOpenId000000000";
-                UserVIPNO = Request.QueryString["UserVIPNO"].ToString();
+                UserVIPNO = Request.QueryString["UserVIPNO"] ?? string.Empty;
                 DataTable dt = new DataTable();
                 dt = DAL_Clothes_Operate.creditsexchange(UserVIPNO);
                 if (!(dt.Rows.Count > 0))
