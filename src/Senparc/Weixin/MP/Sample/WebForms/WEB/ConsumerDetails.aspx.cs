@@ -20,8 +20,7 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
             if (!IsPostBack)
             {
                 UserVIPNO = Request.QueryString["UserVIPNO"] ?? string.Empty;
-                DataTable dt = new DataTable();
-                dt = DAL_Clothes_Operate.consumerdetails(UserVIPNO);
+                DataTable dt = DAL_Clothes_Operate.consumerdetails(UserVIPNO);
                 if (!(dt.Rows.Count > 0))
                 {
                     string Alert = "您的消费明细记录为空！";

@@ -21,8 +21,7 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
             {
                 WeiXinID = "oPlaceholderOpenId000000000";
                 UserVIPNO = Request.QueryString["UserVIPNO"] ?? string.Empty;
-                DataTable dt = new DataTable();
-                dt = DAL_Clothes_Operate.creditsexchange(UserVIPNO);
+                DataTable dt = DAL_Clothes_Operate.creditsexchange(UserVIPNO);
                 if (!(dt.Rows.Count > 0))
                 {
                     string Alert = "您的积分兑换记录为空！";
