@@ -53,10 +53,10 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
             {
                 if (e.Item.FindControl("Label_Qty") != null)//判断该控件是否为空！
                 {
-                    Label lbPower = (Label)e.Item.FindControl("Label_Qty");//根据ID获取相应的控件！
-                    lbPower.Text = string.Format("{0}", Total_Qty);//注脚的Label控件赋值！
-                    Label lbPower2 = (Label)e.Item.FindControl("Label_Total");//根据ID获取相应的控件！
-                    lbPower2.Text = string.Format("{0}", Total_Total);//注脚的Label控件赋值！
+                    Label lbQty = (Label)e.Item.FindControl("Label_Qty");//根据ID获取相应的控件！
+                    lbQty.Text = string.Format("{0}", Total_Qty);//注脚的Label控件赋值！
+                    Label lbTotal = (Label)e.Item.FindControl("Label_Total");//根据ID获取相应的控件！
+                    lbTotal.Text = string.Format("{0}", Total_Total);//注脚的Label控件赋值！
                 }
             }
         }

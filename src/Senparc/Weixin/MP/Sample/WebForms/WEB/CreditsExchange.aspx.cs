@@ -36,7 +36,7 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
         }
         private double Total_pqty;
         /// <summary>
-        /// .求数量总和
+        /// 求数量总和
         /// </summary>
         protected void Repeater_CreditsExchange_ItemDataBound(object sender, RepeaterItemEventArgs e)
         {
@@ -49,8 +49,8 @@ namespace Senparc.Weixin.MP.Sample.WebForms.WEB
             {
                 if (e.Item.FindControl("Label_pqty") != null)//判断该控件是否为空！
                 {
-                    Label lbPower = (Label)e.Item.FindControl("Label_pqty");//根据ID获取相应的控件！
-                    lbPower.Text = string.Format("{0}", Total_pqty);//注脚的Label控件赋值！
+                    Label lbPqty = (Label)e.Item.FindControl("Label_pqty");//根据ID获取相应的控件！
+                    lbPqty.Text = string.Format("{0}", Total_pqty);//注脚的Label控件赋值！
                 }
             }
         }
